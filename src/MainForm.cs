@@ -2207,12 +2207,12 @@ namespace XShrink
 
 		private void CreateLanguageFile(xshrinklib.Languages.Language language)
 		{
-			// FileMode.Create truncates an existing file, so only the latest language is stored.
-			// This also sets m_Language.
+			// FileMode.Create truncates an existing file, so only the latest language is stored,
+			// as "DE" or "EN", the values that ReadLanguageFile reads. This also sets m_Language.
 			using(System.IO.FileStream fileStream = new System.IO.FileStream(System.Environment.SystemDirectory + "\\es.lan", System.IO.FileMode.Create, System.IO.FileAccess.Write))
 			using(System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fileStream))
 			{
-				streamWriter.WriteLine(language.ToString());
+				streamWriter.WriteLine(language == xshrinklib.Languages.Language.German ? "DE" : "EN");
 				m_Language									= language;
 			}
 		}
