@@ -59,19 +59,23 @@ namespace XShrink.Tests
 		public static List<string> Answering(Action Action, Action<Form> Answer)
 		{
 			List<string> said							= new List<string>();
-			List<Form> known							= Application.OpenForms.Cast<Form>().ToList();
+			List<Form> before							= Application.OpenForms.Cast<Form>().ToList();
+			List<Form> answered							= new List<Form>();
 			Timer timer									= new Timer();
 			timer.Interval								= 100;
 			timer.Tick += delegate
 			{
+				// A dialog that closes and opens again, as a file dialog may, is answered again.
+				answered.RemoveAll(dialog => !dialog.Visible);
 				foreach(Form dialog in Application.OpenForms.Cast<Form>().ToList())
 				{
-					if(!known.Contains(dialog) && dialog.Visible)
+					if(!before.Contains(dialog) && !answered.Contains(dialog) && dialog.Visible)
 					{
-						known.Add(dialog);
+						answered.Add(dialog);
 						System.Reflection.FieldInfo text	= dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 						said.Add(text != null ? (string)text.GetValue(dialog) : dialog.Text);
-						Answer(dialog);
+						// Answered from the message loop, so that a dialog that the answer opens is seen too.
+						dialog.BeginInvoke(new MethodInvoker(() => Answer(dialog)));
 					}
 				}
 			};

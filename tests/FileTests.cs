@@ -83,5 +83,32 @@ namespace XShrink.Tests
 				Assert.False(Driver.Get<Button>(form, "m_CompressionButton").Enabled);
 			}
 		}
+
+		[Fact]
+		public void OutputPathIsChosenInTheSaveDialogButNotTheInputPath()
+		{
+			using(MainForm form = Driver.Start())
+			{
+				string input							= Driver.Workbook("report.xls", 0, false);
+				string chosen							= System.IO.Path.Combine(Driver.Folder, "packed.xls");
+				Driver.Drop(Driver.Get<DragDropGroupBox>(form, "m_ExcelFileGroupBox"), input);
+				System.Collections.Generic.Queue<string> names	= new System.Collections.Generic.Queue<string>(new[] { input, chosen });
+				var said								= Driver.Answering(() => Driver.Get<Button>(form, "m_ExcelFileOutputBrowserButton").PerformClick(),
+					dialog =>
+					{
+						foreach(Control control in dialog.Controls)
+						{
+							// The file name box shows the proposed output name.
+							if(control is ComboBox && control.Text.Contains("report.comp.xls"))
+							{
+								control.Text			= names.Dequeue();
+							}
+						}
+						Driver.Click(dialog, dialog.GetType().Name == "MessageBoxForm" ? "OK" : "Save");
+					});
+				Assert.Contains("The file \"report.xls\" is already used.", said);
+				Assert.Equal(chosen, Driver.Get<TextBox>(form, "m_ExcelFileOutputTextBox").Text);
+			}
+		}
 	}
 }

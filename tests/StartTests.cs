@@ -82,5 +82,14 @@ namespace XShrink.Tests
 				Assert.True(Driver.Get<ToolStripMenuItem>(form, "m_" + Language + "ToolStripMenuItem").Checked);
 			}
 		}
+
+		[Fact]
+		public void ExitClosesTheWindow()
+		{
+			MainForm form								= Driver.Start();
+			Driver.Get<ToolStripMenuItem>(form, "m_ExitToolStripMenuItem").PerformClick();
+			Application.DoEvents();
+			Assert.False(form.Visible);
+		}
 	}
 }
