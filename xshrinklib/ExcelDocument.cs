@@ -203,7 +203,7 @@ namespace xshrinklib
 		}
 
 		/// <summary>
-		/// The picture as a JPEG of quality 50, or null for a format that can't be read.
+		/// The picture as a JPEG of quality 50, or null for one that can't be read or re-encoded.
 		/// </summary>
 		private static byte[] ToJpeg(byte[] Picture)
 		{
@@ -215,17 +215,12 @@ namespace xshrinklib
 				{
 					System.Drawing.Imaging.EncoderParameters parameters	= new System.Drawing.Imaging.EncoderParameters(1);
 					parameters.Param[0]					= new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 50L);
-					foreach(System.Drawing.Imaging.ImageCodecInfo codec in System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders())
-					{
-						if(codec.FormatID == System.Drawing.Imaging.ImageFormat.Jpeg.Guid)
-						{
-							image.Save(output, codec, parameters);
-						}
-					}
+					image.Save(output, Array.Find(System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders(),
+						codec => codec.FormatID == System.Drawing.Imaging.ImageFormat.Jpeg.Guid), parameters);
 					return output.ToArray();
 				}
 			}
-			catch(ArgumentException)
+			catch(Exception)
 			{
 				return null;
 			}
