@@ -66,10 +66,11 @@ namespace xshrinklib
 			{
 				foreach(object record in workbook.Workbook.Records)
 				{
-					if(record is NPOI.HSSF.Record.DrawingGroupRecord)
+					NPOI.HSSF.Record.DrawingGroupRecord drawingGroup	= record as NPOI.HSSF.Record.DrawingGroupRecord;
+					if(drawingGroup != null)
 					{
-						((NPOI.HSSF.Record.DrawingGroupRecord)record).Decode();
-						ShrinkPictures(((NPOI.HSSF.Record.DrawingGroupRecord)record).EscherRecords);
+						drawingGroup.Decode();
+						ShrinkPictures(drawingGroup.EscherRecords);
 					}
 				}
 				using(System.IO.FileStream stream = new System.IO.FileStream(System.IO.Path.GetTempPath() + System.IO.Path.GetFileName(Filename), System.IO.FileMode.Create))
@@ -131,8 +132,8 @@ namespace xshrinklib
 		{
 			try
 			{
-				int storageId							= m_Workbook.AddOlePackage(System.IO.File.ReadAllBytes(Filename),
-					System.IO.Path.GetFileName(Filename), System.IO.Path.GetFileName(Filename), System.IO.Path.GetFileName(Filename));
+				string name								= System.IO.Path.GetFileName(Filename);
+				int storageId							= m_Workbook.AddOlePackage(System.IO.File.ReadAllBytes(Filename), name, name, name);
 				int pictureIndex;
 				using(System.Drawing.Bitmap icon = new System.Drawing.Bitmap(32, 32))
 				using(System.IO.MemoryStream stream = new System.IO.MemoryStream())

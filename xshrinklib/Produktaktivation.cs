@@ -113,7 +113,10 @@ namespace xshrinklib
 			form.AcceptButton						= okButton;
 			form.CancelButton						= cancelButton;
 
-			if(form.ShowDialog() != DialogResult.OK)
+			DialogResult result						= form.ShowDialog();
+			string		productKey					= keyTextBox.Text;
+			form.Dispose();
+			if(result != DialogResult.OK)
 			{
 				return false;
 			}
@@ -124,7 +127,7 @@ namespace xshrinklib
 				using(System.Net.WebClient client = new System.Net.WebClient())
 				{
 					answer							= client.DownloadString(System.Configuration.ConfigurationManager.AppSettings["LicenceServer"]
-						+ "?key=" + Uri.EscapeDataString(keyTextBox.Text)).Trim();
+						+ "?key=" + Uri.EscapeDataString(productKey)).Trim();
 				}
 			}
 			catch(Exception)

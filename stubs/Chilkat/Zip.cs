@@ -10,7 +10,6 @@ namespace Chilkat
 	public class Zip
 	{
 		private ArrayList				m_Files						= new ArrayList();
-		private string					m_FileName					= "";
 
 		public string					ExeIconFile					= "";
 		public string					ExeUnzipDir					= "";
@@ -25,9 +24,11 @@ namespace Chilkat
 			return false;
 		}
 
+		/// <summary>
+		/// Starts a new, empty archive; its name is given to WriteExe instead.
+		/// </summary>
 		public bool NewZip(string FileName)
 		{
-			m_FileName									= FileName;
 			m_Files.Clear();
 			return true;
 		}
