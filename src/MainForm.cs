@@ -1198,11 +1198,6 @@ namespace XShrink
 
 		private void MainForm_Load(object sender, System.EventArgs e)
 		{
-			// Compress runs on a worker thread and sets label text, Cursor and Enabled directly.
-			// With this check off, Windows Forms does not raise InvalidOperationException for
-			// those calls. It must be set before the first compression starts.
-			MainForm.CheckForIllegalCrossThreadCalls = false;
-			
 			// SetLanguage runs before CheckActivation so that m_Language is resolved when it is
 			// handed to the activation object.
 			SetLanguage();
@@ -1478,6 +1473,7 @@ namespace XShrink
 					info.ShowDialog();
 					break;
 			}
+			info.Dispose();
 		}
 
 		private void m_RegistrationToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1524,10 +1520,9 @@ namespace XShrink
 			m_CompressProgress.Visible = true;
 			m_StatisticPanel.Visible = true;
 
-			// A new Thread is a foreground thread by default, so the process waits for Compress to
-			// finish.
-			System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(Compress));
-			thread.Start();
+			// Compress sets label text, Cursor and Enabled and shows message boxes, so it runs on
+			// the window's thread, after this click has been handled.
+			this.BeginInvoke(new System.Windows.Forms.MethodInvoker(Compress));
 		}
 
 		private void m_OnlineHilfeToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1569,8 +1564,9 @@ namespace XShrink
 					+ "\\" + System.IO.Path.GetFileNameWithoutExtension(Filename) + ".comp"
 					+ System.IO.Path.GetExtension(Filename);
 				// For a file in a drive root, GetDirectoryName returns "C:\", which would leave a
-				// doubled backslash after concatenation.
-				m_ExcelFileOutputTextBox.Text	= m_ExcelFileOutputTextBox.Text.Replace("\\\\", "\\");
+				// doubled backslash after concatenation. The first character is kept as it is, so a
+				// network path keeps its leading "\\".
+				m_ExcelFileOutputTextBox.Text	= m_ExcelFileOutputTextBox.Text.Substring(0, 1) + m_ExcelFileOutputTextBox.Text.Substring(1).Replace("\\\\", "\\");
 			}
 			else
 			{
@@ -1917,10 +1913,12 @@ namespace XShrink
 					m_CompressedFilenameLabel.Text = System.IO.Path.GetFileName("Import");
 				}
 
-				// On import failure the temp executable is removed and the form restored. No error
-				// message is shown here.
+				// On import failure the output is closed unsaved, the temp executable is removed and
+				// the form restored. No error message is shown here.
 				if(excelDocument.ImportFileToDocument(System.IO.Path.GetTempPath() + "XShrink.exe") == false)
 				{
+					excelDocument.CloseDocument(false);
+					excelDocument.CloseExcel();
 					if(System.IO.File.Exists(System.IO.Path.GetTempPath() + "XShrink.exe"))
 					{
 						System.IO.File.Delete(System.IO.Path.GetTempPath() + "XShrink.exe");
@@ -2033,12 +2031,12 @@ namespace XShrink
 
 		private void SetLanguage()
 		{
-			// Standard means not yet resolved. The language file in the system directory is
-			// created with English or read.
+			// Standard means not yet resolved. The language file in the user's application data
+			// folder is created with English or read.
 			if(m_Language == xshrinklib.Languages.Language.Standard)
 			{
 				//Spracheinstellung aus der .lan-Datei lesen bzw. die Datei anlegen
-				if(System.IO.File.Exists(System.Environment.SystemDirectory + "\\es.lan") == false)
+				if(System.IO.File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\es.lan") == false)
 				{
 					CreateLanguageFile(xshrinklib.Languages.Language.English);
 				}
@@ -2046,8 +2044,7 @@ namespace XShrink
 				{
 					ReadLanguageFile();
 				}
-				// ReadLanguageFile changes m_Language only for a first line of "DE" or "EN". This
-				// recursive call needs m_Language to have left Standard.
+				// Both branches leave m_Language German or English, so this recursive call ends.
 				SetLanguage();
 				return;
 			}
@@ -2209,7 +2206,9 @@ namespace XShrink
 		{
 			// FileMode.Create truncates an existing file, so only the latest language is stored,
 			// as "DE" or "EN", the values that ReadLanguageFile reads. This also sets m_Language.
-			using(System.IO.FileStream fileStream = new System.IO.FileStream(System.Environment.SystemDirectory + "\\es.lan", System.IO.FileMode.Create, System.IO.FileAccess.Write))
+			// The application data folder may not exist yet for a new user.
+			System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData));
+			using(System.IO.FileStream fileStream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\es.lan", System.IO.FileMode.Create, System.IO.FileAccess.Write))
 			using(System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fileStream))
 			{
 				streamWriter.WriteLine(language == xshrinklib.Languages.Language.German ? "DE" : "EN");
@@ -2219,16 +2218,16 @@ namespace XShrink
 
 		private void ReadLanguageFile()
 		{
-			using(System.IO.FileStream fileStream = new System.IO.FileStream(System.Environment.SystemDirectory + "\\es.lan", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+			using(System.IO.FileStream fileStream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\es.lan", System.IO.FileMode.Open, System.IO.FileAccess.Read))
 			using(System.IO.StreamReader streamReader = new System.IO.StreamReader(fileStream))
 			{					
-				// Only the first line is read. Any other value leaves m_Language unchanged.
+				// Only the first line is read. Any value other than "DE" means English.
 				string language				= streamReader.ReadLine();
 				if(language == "DE")
 				{
 					m_Language				= xshrinklib.Languages.Language.German;
 				}
-				else if(language == "EN")
+				else
 				{
 					m_Language				= xshrinklib.Languages.Language.English;
 				}

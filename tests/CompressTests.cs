@@ -102,6 +102,23 @@ namespace XShrink.Tests
 		}
 
 		[Fact]
+		public void ImageCompressionOfAProtectedSpreadsheetAsksOnTheWindowsThread()
+		{
+			using(MainForm form = StartWith(Driver.Workbook("report.xls", 1, true)))
+			{
+				Driver.Answering(() => Driver.Get<CheckBox>(form, "m_ImageCompressionCheckButton").Checked = true,
+					dialog => Driver.Click(dialog, "Yes"));
+				System.Threading.Thread asked			= null;
+				var said								= Driver.Answering(() => Driver.Compress(form),
+					dialog => { asked = System.Threading.Thread.CurrentThread; Driver.Click(dialog, "Cancel"); });
+				Assert.Equal(new[] { "The Excel file cannot be compressed correctly.\nTo get a good compressionrate, the Excel file may not be protected." }, said);
+				Assert.Same(System.Threading.Thread.CurrentThread, asked);
+				Assert.True(form.Enabled);
+				Assert.False(System.IO.File.Exists(Output(form)));
+			}
+		}
+
+		[Fact]
 		public void ExportWritesEveryPicture()
 		{
 			using(MainForm form = StartWith(Driver.Workbook("report.xls", 2, false)))

@@ -15,7 +15,7 @@ namespace XShrink.Tests
 	internal static class Driver
 	{
 		public static readonly string	Folder						= System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xshrink-tests");
-		public static readonly string	LanguageFile				= System.Environment.SystemDirectory + "\\es.lan";
+		public static readonly string	LanguageFile				= System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\es.lan";
 
 		/// <summary>
 		/// A new copy: no stored trial state, no language file, an empty work folder.
@@ -23,6 +23,7 @@ namespace XShrink.Tests
 		public static void NewCopy()
 		{
 			Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\XShrink", false);
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(LanguageFile));
 			System.IO.File.Delete(LanguageFile);
 			if(System.IO.Directory.Exists(Folder))
 			{

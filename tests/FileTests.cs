@@ -28,6 +28,10 @@ namespace XShrink.Tests
 				Assert.Equal(input, Driver.Get<TextBox>(form, "m_ExcelFileTextBox").Text);
 				Assert.Equal(Driver.Folder + "\\report.comp.xls", Driver.Get<TextBox>(form, "m_ExcelFileOutputTextBox").Text);
 				Assert.True(Driver.Get<DragDropGroupBox>(form, "m_AdditamentFilesGroupBox").Enabled);
+
+				// A path on a network share keeps its leading double backslash.
+				Driver.Drop(Driver.Get<DragDropGroupBox>(form, "m_ExcelFileGroupBox"), "\\\\" + input.TrimStart('/').Replace('/', '\\'));
+				Assert.StartsWith("\\\\", Driver.Get<TextBox>(form, "m_ExcelFileOutputTextBox").Text);
 			}
 		}
 

@@ -20,6 +20,8 @@ namespace XShrink.Tests
 				Assert.True(Driver.Get<ToolStripButton>(form, "m_BuyProductToolStripButton").Available);
 				Assert.True(Driver.Get<ToolStripMenuItem>(form, "m_RegistrationToolStripMenuItem").Available);
 				Assert.Equal(xshrinklib.Languages.Language.English, form.ActiveLanguage);
+				// Written into the user's own folder, which an ordinary user may write to.
+				Assert.Equal("EN", System.IO.File.ReadAllText(Driver.LanguageFile).Trim());
 
 				System.Drawing.Size shown				= System.Drawing.Size.Empty;
 				Driver.Answering(() => Driver.Get<ToolStripMenuItem>(form, "m_InfoToolStripMenuItem").PerformClick(),
@@ -80,6 +82,16 @@ namespace XShrink.Tests
 				Assert.Equal(Language, form.ActiveLanguage.ToString());
 				Assert.Equal(FileMenu, Driver.Get<ToolStripMenuItem>(form, "m_FileToolStripMenuItem").Text);
 				Assert.True(Driver.Get<ToolStripMenuItem>(form, "m_" + Language + "ToolStripMenuItem").Checked);
+			}
+		}
+
+		[Fact]
+		public void LanguageFileWithAnotherValueStartsInEnglish()
+		{
+			System.IO.File.WriteAllText(Driver.LanguageFile, "German");
+			using(MainForm form = Driver.Start())
+			{
+				Assert.Equal(xshrinklib.Languages.Language.English, form.ActiveLanguage);
 			}
 		}
 
