@@ -7,8 +7,8 @@ namespace XShrink
 	using System.Windows.Forms;
 
 	/// <summary>
-	/// Main window. It collects one spreadsheet and its attachments, runs compression on a worker
-	/// thread, and shows sizes and the saving.
+	/// Main window. It collects one spreadsheet and its attachments, runs compression on the
+	/// window's thread, and shows sizes and the saving.
 	/// </summary>
 	public class MainForm : System.Windows.Forms.Form
 	{
@@ -1495,7 +1495,7 @@ namespace XShrink
 				return;
 			}
 
-			// The trial count is spent here, before the worker starts. A compression that later
+			// The trial count is spent here, before Compress starts. A compression that later
 			// fails or is cancelled still uses up one try. A DemoCount of 0 blocks compression.
 			if(m_Produktaktivation.AppVersion == xshrinklib.Produktaktivation.Version.Demo)
 			{
