@@ -1684,7 +1684,7 @@ namespace XShrink
 			Filesize					= 0;
 			// Exact total input bytes are kept as the baseline for the ratio in UpdateStatistic.
 			// The spreadsheet adds 0 when its box is empty.
-			m_SumFileSize				= Convert.ToDouble(ExcelLength) + Convert.ToDouble(count);
+			m_SumFileSize				= ExcelLength + count;
 			Filesize					= m_SumFileSize / 1024;
 			Filesize					= Filesize / 1024;
 
@@ -1751,7 +1751,7 @@ namespace XShrink
 			try
 			{
 				#region Erstellen der komprimierten Excel-Datei
-				int i, len;
+				int i;
 
 				// In the image-compression branch, the temp-path copy is made only for a protected
 				// file the user chose to continue with. AppendFiles below always reads from the
@@ -1906,11 +1906,11 @@ namespace XShrink
 			{
 				if(m_Language == xshrinklib.Languages.Language.German)
 				{
-					m_CompressedFilenameLabel.Text = System.IO.Path.GetFileName("Importieren");
+					m_CompressedFilenameLabel.Text = "Importieren";
 				}
 				else if(m_Language == xshrinklib.Languages.Language.English)
 				{
-					m_CompressedFilenameLabel.Text = System.IO.Path.GetFileName("Import");
+					m_CompressedFilenameLabel.Text = "Import";
 				}
 
 				// On import failure the output is closed unsaved, the temp executable is removed and
