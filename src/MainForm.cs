@@ -1204,9 +1204,9 @@ namespace XShrink
 
 			m_ExcelFileDragDropManager							= new DragDropManager();
 			m_ExcelFileDragDropManager.Parent					= m_ExcelFileGroupBox;
-			ArrayList x											= new ArrayList();
-			x.Add("xls");
-			m_ExcelFileDragDropManager.AcceptExtensions			= x;
+			ArrayList Extensions								= new ArrayList();
+			Extensions.Add("xls");
+			m_ExcelFileDragDropManager.AcceptExtensions			= Extensions;
 			// Only one .xls file is accepted for the spreadsheet box. The drop handler reads
 			// Files[0] only.
 			m_ExcelFileDragDropManager.AcceptFileQuantity		= 1;
@@ -1628,8 +1628,8 @@ namespace XShrink
 		{
 			double ExcelLength		= 0;
 			double Filesize			= 0;
-			double icount			= 0;
-			double count			= 0;
+			double AdditamentSize	= 0;
+			double AdditamentLength	= 0;
 			
 			//Information bzgl. der Excel-Datei ermitteln
 			if(m_ExcelFileTextBox.Text != "")
@@ -1655,27 +1655,27 @@ namespace XShrink
 				}
 			}
 			Filesize					= 0;
-			icount						= 0;
+			AdditamentSize				= 0;
 
 			//Information bzgl. des Anhang ermitteln
 			for(int i=0; i<m_AdditamentList.Count; i++)
 			{
 				System.IO.FileInfo Info = new System.IO.FileInfo(m_AdditamentList[i].ToString());
-				count					= count + Info.Length;
+				AdditamentLength		= AdditamentLength + Info.Length;
 				Filesize				= Info.Length / 1024;
 				Filesize				= Filesize / 1024;
 				// The attachment total adds per-file values already truncated to KB. It can
-				// therefore differ slightly from count, which keeps exact bytes.
-				icount					= icount + Filesize;
+				// therefore differ slightly from AdditamentLength, which keeps exact bytes.
+				AdditamentSize			= AdditamentSize + Filesize;
 			}
 
-			if(icount < 1)
+			if(AdditamentSize < 1)
 			{
-				m_AnhangFileSizeLabel.Text = "0" + icount.ToString("#.0 MB");
+				m_AnhangFileSizeLabel.Text = "0" + AdditamentSize.ToString("#.0 MB");
 			}
 			else
 			{
-				m_AnhangFileSizeLabel.Text = icount.ToString("#.0 MB");
+				m_AnhangFileSizeLabel.Text = AdditamentSize.ToString("#.0 MB");
 			}
 
 			m_AnhangFileQuantyLabel.Text = m_AdditamentList.Count.ToString();
@@ -1684,7 +1684,7 @@ namespace XShrink
 			Filesize					= 0;
 			// Exact total input bytes are kept as the baseline for the ratio in UpdateStatistic.
 			// The spreadsheet adds 0 when its box is empty.
-			m_SumFileSize				= ExcelLength + count;
+			m_SumFileSize				= ExcelLength + AdditamentLength;
 			Filesize					= m_SumFileSize / 1024;
 			Filesize					= Filesize / 1024;
 
@@ -1990,11 +1990,11 @@ namespace XShrink
 				try
 				{
 					System.IO.FileInfo Info			= new System.IO.FileInfo(m_ExcelFileOutputTextBox.Text);			
-					double Files					= m_SumFileSize / 100;
-					// Ratio example: inputs of 2,000,000 bytes give Files = 20,000. An output of
-					// 500,000 bytes gives 25, so the label shows "75 %". The cast truncates toward
-					// zero.
-					int Ergebnis					= (int)(Info.Length / Files);
+					double OnePercent				= m_SumFileSize / 100;
+					// Ratio example: inputs of 2,000,000 bytes give OnePercent = 20,000. An output
+					// of 500,000 bytes gives 25, so the label shows "75 %". The cast truncates
+					// toward zero.
+					int Ergebnis					= (int)(Info.Length / OnePercent);
 					Ergebnis						= 100 - Ergebnis;
 
 					// If the output is larger than the inputs and no password is set, it is
